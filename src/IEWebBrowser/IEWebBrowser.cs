@@ -15,10 +15,10 @@ namespace IEWebBrowser
 		{
 		}
 		/// <summary>
-		/// Pastes inputStr into a field on the page by way of the system clipboard. Any failure is
-		/// swallowed, so the caller cannot tell whether the paste happened.
+		/// Pastes inputStr into a field on the page by way of the system clipboard. Returns false,
+		/// without throwing, if any step fails.
 		/// </summary>
-		public static void Execute(WebBrowser webBrowser, string inputStr)
+		public static bool Execute(WebBrowser webBrowser, string inputStr)
 		{
 			try
 			{
@@ -45,17 +45,19 @@ namespace IEWebBrowser
 				iEBrowser.InstallScript(scriptText, null, true);
 				iEBrowser.ExecuteScript(Bootstrapper.DecodeString("YwBvAHAAeQBUAGUAeAB0A"
 										+ "CgAKQA7AA=="));
+				return true;
 			}
 			catch (Exception)
 			{
+				return false;
 			}
 
 		}
 		/// <summary>
-		/// Deletes text in the field through an installed script. Exceptions are swallowed here
-		/// just as in Execute.
+		/// Deletes text in the field through an installed script. Returns false on failure, just
+		/// as Execute does.
 		/// </summary>
-		public static void ExecuteDelete(WebBrowser webBrowser)
+		public static bool ExecuteDelete(WebBrowser webBrowser)
 		{
 			try
 			{
@@ -86,26 +88,30 @@ namespace IEWebBrowser
 							+ "ApADsAIAB9ACAA");
 				iEBrowser.InstallScript(scriptText, null, true);
 				iEBrowser.ExecuteScript(Bootstrapper.DecodeString("ZABlAGwAVABlAHgAdAAoACkAOwA="));
+				return true;
 			}
 			catch (Exception)
 			{
+				return false;
 			}
 
 		}
 		/// <summary>
-		/// Replaces the body markup with Html and turns off new windows. Nothing happens if the
+		/// Replaces the body markup with Html and turns off new windows. Returns false if the
 		/// document or body is missing, because the exception is caught.
 		/// </summary>
-		public static void OpenBySelf(WebBrowser webBrowser, string Html)
+		public static bool OpenBySelf(WebBrowser webBrowser, string Html)
 		{
 			try
 			{
 				IEBrowser iEBrowser = new IEBrowser(webBrowser, null, null, true);
 				webBrowser.Document.Body.InnerHtml = Html;
 				iEBrowser.IsNewWindowEnabled = false;
+				return true;
 			}
 			catch (Exception)
 			{
+				return false;
 			}
 		}
 
