@@ -7,13 +7,6 @@ namespace IEWebBrowser
 {
 	public class IEWebBrowser
 	{
-		public IEWebBrowser()
-		{
-		}
-
-		static IEWebBrowser()
-		{
-		}
 		/// <summary>
 		/// Pastes inputStr into a field on the page by way of the system clipboard. Returns false,
 		/// without throwing, if any step fails.
